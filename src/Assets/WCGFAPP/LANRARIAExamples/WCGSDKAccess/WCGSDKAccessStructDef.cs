@@ -1,0 +1,8 @@
+public enum EWCGTestEventIndex : int
+{
+    Launch              = 0,
+    InputEmail,
+    ClickOK,
+    EmailError,
+    EmailSuccess
+}

@@ -1,0 +1,4 @@
+public interface WCGSDKAccessInterface
+{
+    void connectUnityToSDK(string _jsonStr);
+}

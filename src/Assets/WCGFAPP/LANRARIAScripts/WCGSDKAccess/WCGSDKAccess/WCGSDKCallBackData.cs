@@ -1,0 +1,5 @@
+public class WCGSDKCallBackData  { 
+    public int errorcode;
+    public int callback;
+    public string data;
+}
