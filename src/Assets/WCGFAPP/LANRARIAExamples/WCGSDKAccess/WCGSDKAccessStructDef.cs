@@ -6,3 +6,21 @@ public enum EWCGTestEventIndex : int
     EmailError,
     EmailSuccess
 }
+
+public enum EWCGMainCommand : int
+{
+    SubGame             = 10
+}
+
+public enum EWCGSubGameCommand : int
+{
+    Event_TestIndex     = 1
+}
+
+public enum EWCGSupportedLanguageList : int
+{
+    English             = 0,
+    Chinese,
+    Russian,
+    Turkey
+}

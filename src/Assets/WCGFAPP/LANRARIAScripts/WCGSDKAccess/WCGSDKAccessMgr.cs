@@ -13,6 +13,14 @@ public class WCGSDKAccessMgr
     {
         // 默认选用android接口
         _m_wSDKAccessInterface = new LANRARIAAndroidSDKAccess();
+        if (Application.platform == RuntimePlatform.IPhonePlayer)
+        {
+            _m_wSDKAccessInterface = new WCGIOSSDKAccess();
+        }
+        else if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.WindowsPlayer)
+        {
+            _m_wSDKAccessInterface = new WCGPCSDKAccess();
+        }
     }
 
     public static WCGSDKAccessMgr instance
