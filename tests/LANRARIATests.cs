@@ -68,10 +68,14 @@ public class LANRARIATests
     }
 
     [Fact]
-    public void WindowsAnswersChineseAndIPhoneSendsNothing()
+    public void DesktopAnswersChineseAndIPhoneSendsNothing()
     {
-        run(out LANRARIAScene scene, "ru-RU", RuntimePlatform.WindowsEditor);
-        Assert.Equal("EnglishTip", scene.openWindows);
+        LANRARIAScene scene;
+        foreach (RuntimePlatform platform in new[] { RuntimePlatform.WindowsEditor, RuntimePlatform.OSXEditor, RuntimePlatform.LinuxPlayer })
+        {
+            run(out scene, "ru-RU", platform);
+            Assert.Equal("EnglishTip", scene.openWindows);
+        }
         Assert.Equal("", run(out scene, "ru-RU", RuntimePlatform.IPhonePlayer));
         Assert.Equal("none", scene.openWindows);
     }

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine (not rebuilt here): only the members that the scripts and the host
-// (example/) call. A Java class reached through AndroidJavaClass is the C# class of the same full name.
+// (example/) call. The Java bridge works only on Android; a Java class reached through
+// AndroidJavaClass is the C# class of the same full name.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,6 +12,10 @@ namespace UnityEngine
     {
         WindowsPlayer,
         WindowsEditor,
+        OSXPlayer,
+        OSXEditor,
+        LinuxPlayer,
+        LinuxEditor,
         IPhonePlayer,
         Android
     }
@@ -107,6 +112,11 @@ namespace UnityEngine
 
         public AndroidJavaClass(string _className) : base(null)
         {
+            // as in Unity, the Java bridge is there only on Android
+            if (Application.platform != RuntimePlatform.Android)
+            {
+                throw new Exception("JNI: Unknown platform");
+            }
             _m_class = Type.GetType(_className);
         }
 

@@ -17,7 +17,9 @@ public class WCGSDKAccessMgr
         {
             _m_wSDKAccessInterface = new WCGIOSSDKAccess();
         }
-        else if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.WindowsPlayer)
+        else if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.WindowsPlayer
+            || Application.platform == RuntimePlatform.OSXEditor || Application.platform == RuntimePlatform.OSXPlayer
+            || Application.platform == RuntimePlatform.LinuxEditor || Application.platform == RuntimePlatform.LinuxPlayer)
         {
             _m_wSDKAccessInterface = new WCGPCSDKAccess();
         }
