@@ -18,7 +18,7 @@ public class WCGSDK2GC_010_001_TestEventIndexOp : _IWCGSDKCallbackDealer
         {
             if (LANRARIAGameMgr.instance.onLanguageChg != null)
             {
-                LANRARIAGameMgr.instance.onLanguageChg((int)root.language);
+                LANRARIAGameMgr.instance.onLanguageChg(root.language);
             }
         }
 
